@@ -69,6 +69,7 @@ public class NetNet : LORVETRO.BasePage, System.Web.SessionState.IRequiresSessio
     
     public static string CheckAccountAuthentication(string userId, string sessionId) {
         string strMarketSource = string.Empty;
+        System.Net.HttpWebResponse resp = null;
         try {
             string strAuthURL = "";
             // userId and sessionId are appended without URL encoding, so a value holding '&', '#'
@@ -77,7 +78,7 @@ public class NetNet : LORVETRO.BasePage, System.Web.SessionState.IRequiresSessio
             System.Uri uri = new System.Uri(strAuthURL);
             System.Net.HttpWebRequest req = ((System.Net.HttpWebRequest)(System.Net.WebRequest.Create(uri)));
             req.Method = "GET";
-            System.Net.HttpWebResponse resp = ((System.Net.HttpWebResponse)(req.GetResponse()));
+            resp = ((System.Net.HttpWebResponse)(req.GetResponse()));
             System.IO.BinaryReader sr = new System.IO.BinaryReader(resp.GetResponseStream());
             string result = string.Empty;
             while (true) {
@@ -90,7 +91,6 @@ public class NetNet : LORVETRO.BasePage, System.Web.SessionState.IRequiresSessio
                 result = (result + System.Text.Encoding.ASCII.GetString(buffer));
             }
             sr.Close();
-            resp.Close();
             strMarketSource = result;
         }
         catch (System.Exception ex) {
@@ -98,6 +98,11 @@ public class NetNet : LORVETRO.BasePage, System.Web.SessionState.IRequiresSessio
             // Any failure of the request or read yields "1", which is not "0", so the page still
             // sets bOpenAuth and treats the account as needing authentication.
             strMarketSource = "1";
+        }
+        finally {
+            if ((resp != null)) {
+                resp.Close();
+            }
         }
         return strMarketSource;
     }
