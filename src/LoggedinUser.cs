@@ -1,6 +1,5 @@
 namespace LORVETRO {
     public class LoggedinUser {
-        public string GroupId;
         public string UserId;
         public string OCToken;
         public string UserCode;

@@ -32,7 +32,6 @@ public class NetNet : LORVETRO.BasePage, System.Web.SessionState.IRequiresSessio
         this.Page.Title = ("Net.Net " + LORVETRO.GenericBL.ConfigManager.MAIN_PAGE_TITLE);
         this.imgClose.ImageUrl = (LORVETRO.BasePage.IMAGESFolder + "btn_close.gif");
         this.imgMin.ImageUrl = (LORVETRO.BasePage.IMAGESFolder + "btn_min.gif");
-        string GroupId = LORVETRO.SessionManager.GetLoggedinUser.GroupId;
         string strUserCode = LORVETRO.SessionManager.GetLoggedinUser.UserId;
         if ((LORVETRO.GenericBL.ConfigManager.ACCOUNT_AUTHENTICATION_FLAG == "ON")) {
             this.strAccAuthResponse = CheckAccountAuthentication(strUserCode, LORVETRO.SessionManager.GetLoggedinUser.OCToken);
@@ -44,8 +43,7 @@ public class NetNet : LORVETRO.BasePage, System.Web.SessionState.IRequiresSessio
                 // '|'-separated field is the service URL and later fields are ignored. A bare "1"
                 // sets bOpenAuth but leaves strAccAuthURL empty.
                 if ((this.strAccAuthResponse.IndexOf('|') > 0)) {
-                    string strTokenDetails = this.strAccAuthResponse;
-                    string[] strToken = strTokenDetails.Split(new char[] {
+                    string[] strToken = this.strAccAuthResponse.Split(new char[] {
                                 '|'});
                     string strAccountAuthenticationUrl = strToken[1];
                     System.Collections.Specialized.NameValueCollection queryStrings = new System.Collections.Specialized.NameValueCollection();

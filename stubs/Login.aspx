@@ -5,7 +5,6 @@
         LORVETRO.LoggedinUser user = new LORVETRO.LoggedinUser();
         user.UserId = this.Request.QueryString["UserId"];
         user.UserCode = this.Request.QueryString["UserCode"];
-        user.GroupId = this.Request.QueryString["GroupId"];
         user.OCToken = this.Request.QueryString["OCToken"];
         user.InfoPagePrefered = (this.Request.QueryString["InfoPagePrefered"] == "1");
         LORVETRO.SessionManager.GetLoggedinUser = user;
