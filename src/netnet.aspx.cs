@@ -32,9 +32,9 @@ public class NetNet : LORVETRO.BasePage, System.Web.SessionState.IRequiresSessio
         this.Page.Title = ("Net.Net " + LORVETRO.GenericBL.ConfigManager.MAIN_PAGE_TITLE);
         this.imgClose.ImageUrl = (LORVETRO.BasePage.IMAGESFolder + "btn_close.gif");
         this.imgMin.ImageUrl = (LORVETRO.BasePage.IMAGESFolder + "btn_min.gif");
-        string strUserCode = LORVETRO.SessionManager.GetLoggedinUser.UserId;
+        string strUserId = LORVETRO.SessionManager.GetLoggedinUser.UserId;
         if ((LORVETRO.GenericBL.ConfigManager.ACCOUNT_AUTHENTICATION_FLAG == "ON")) {
-            this.strAccAuthResponse = CheckAccountAuthentication(strUserCode, LORVETRO.SessionManager.GetLoggedinUser.OCToken);
+            this.strAccAuthResponse = CheckAccountAuthentication(strUserId, LORVETRO.SessionManager.GetLoggedinUser.OCToken);
             // Only a reply of exactly "0" after trimming skips authentication; any other reply,
             // including an empty one, sets bOpenAuth.
             if ((this.strAccAuthResponse.Trim() != "0")) {
@@ -66,7 +66,7 @@ public class NetNet : LORVETRO.BasePage, System.Web.SessionState.IRequiresSessio
     }
     
     public static string CheckAccountAuthentication(string userId, string sessionId) {
-        string strMarketSource = string.Empty;
+        string strAuthResponse = string.Empty;
         System.Net.HttpWebResponse resp = null;
         try {
             string strAuthURL = "";
@@ -89,19 +89,19 @@ public class NetNet : LORVETRO.BasePage, System.Web.SessionState.IRequiresSessio
                 result = (result + System.Text.Encoding.ASCII.GetString(buffer));
             }
             sr.Close();
-            strMarketSource = result;
+            strAuthResponse = result;
         }
         catch (System.Exception ex) {
             LORVETRO.LogWriter.WriteLog("CommonMethods.cs", "CheckAccountAuthentication(): ", ex.Message);
             // Any failure of the request or read yields "1", which is not "0", so the page still
             // sets bOpenAuth and treats the account as needing authentication.
-            strMarketSource = "1";
+            strAuthResponse = "1";
         }
         finally {
             if ((resp != null)) {
                 resp.Close();
             }
         }
-        return strMarketSource;
+        return strAuthResponse;
     }
 }
